@@ -39,9 +39,9 @@ namespace Schedule.BLL
         /// 通过主键ID获取任务对象
         /// </summary>
         /// <returns></returns>
-        public TaskLog GetTaskLog(string orderID)
+        public TaskLog GetTaskLog(string logID)
         {
-            return dao.GetTaskLog(orderID);
+            return dao.GetTaskLog(logID);
         }
 
         /// <summary>
@@ -59,11 +59,11 @@ namespace Schedule.BLL
         /// <summary>
         /// 保存任务信息
         /// </summary>
-        /// <param name="order"></param>
+        /// <param name="log"></param>
         /// <returns></returns>
-        public TaskLog SaveTaskLog(TaskLog order)
+        public TaskLog SaveTaskLog(TaskLog log)
         {
-            return dao.SaveTaskLog(order);
+            return dao.SaveTaskLog(log);
         }
 
 
