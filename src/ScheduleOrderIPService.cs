@@ -38,11 +38,11 @@ namespace Schedule.BLL
         /// <summary>
         /// 保存检验项目信息
         /// </summary>
-        /// <param name="order"></param>
+        /// <param name="orderIP"></param>
         /// <returns></returns>
-        public ScheduleOrderIP SaveScheduleOrderIP(ScheduleOrderIP order)
+        public ScheduleOrderIP SaveScheduleOrderIP(ScheduleOrderIP orderIP)
         {
-            return dao.SaveScheduleOrderIP(order);
+            return dao.SaveScheduleOrderIP(orderIP);
         }
 
 

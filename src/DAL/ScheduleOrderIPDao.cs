@@ -24,9 +24,9 @@ namespace Schedule.DAL
             return Where(l => l.OrderID == orderID && l.IPID == ipID).FirstOrDefault();
         }
 
-        public ScheduleOrderIP SaveScheduleOrderIP(ScheduleOrderIP link)
+        public ScheduleOrderIP SaveScheduleOrderIP(ScheduleOrderIP orderIP)
         {
-            return Save(link);
+            return Save(orderIP);
         }
 
         public void DeleteScheduleOrderIP(string id)
